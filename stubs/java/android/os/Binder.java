@@ -1,0 +1,5 @@
+// Stand-in for the Android framework's android.os.Binder.
+package android.os;
+
+public class Binder implements IBinder {
+}
