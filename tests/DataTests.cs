@@ -9,6 +9,7 @@ public class DataTests {
 		var handle = JNIEnv.CreateInstance ("dice/data/Instances", "(Ljava/lang/String;)V", new JniArgumentValue (relation));
 		JNIEnv.DeleteLocalRef (relation);
 		var data = Java.Lang.Object.GetObject<IInstances> (handle, JniHandleOwnership.TransferLocalRef)!;
+		Assert.Equal (0, data.Size ());
 		data.SetData (ids, mat);
 		return data;
 	}

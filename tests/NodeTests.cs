@@ -45,6 +45,24 @@ public class NodeTests {
 		Assert.Equal (7, Assert.IsType<InnerNode> (root.GetChild (0)).Attr);
 	}
 
+	[Fact]
+	public void NodesThatAreDroppedLeaveNoMemoryBehind ()
+	{
+		CreateAndDrop (1000);
+		var before = GC.GetTotalMemory (true);
+		CreateAndDrop (100000);
+		GC.Collect ();
+		GC.WaitForPendingFinalizers ();
+		Assert.InRange (GC.GetTotalMemory (true) - before, long.MinValue, 8 << 20);
+	}
+
+	[MethodImpl (MethodImplOptions.NoInlining)]
+	static void CreateAndDrop (int count)
+	{
+		for (int i = 0; i < count; i++)
+			new InnerNode ().Attr = i;
+	}
+
 	[MethodImpl (MethodImplOptions.NoInlining)]
 	static void AddChild (InnerNode root, int attr) => root.AddChild (0, new InnerNode { Attr = attr });
 }

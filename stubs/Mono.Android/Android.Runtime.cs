@@ -78,7 +78,7 @@ namespace Android.Runtime {
 				Jvm.DeleteLocalRef (value);
 		}
 
-		public static IntPtr ToLocalJniHandle (IJavaObject? value) => value == null ? IntPtr.Zero : Jvm.Reference (25, value.Handle);
+		public static IntPtr ToLocalJniHandle (IJavaObject? value) => value == null ? IntPtr.Zero : JniPeerMembers.Kept (Jvm.Reference (25, value.Handle), value);
 
 		// Makes a Java object of the class named, with the constructor of that signature; the caller owns the
 		// local reference returned.

@@ -79,6 +79,14 @@ namespace Java.Interop {
 		// lookup: the JNI function that finds the member (Jvm.MemberId).
 		internal IntPtr Id (string encodedMember, int lookup) => ids.GetOrAdd (encodedMember, m => Jvm.MemberId (lookup, Class, m));
 
+		// A call's result, returned once the call that used the peer's handle is done: the peer stays reachable
+		// until then, so its finalizer cannot delete that reference while Java still needs it.
+		internal static T Kept<T> (T value, object self)
+		{
+			GC.KeepAlive (self);
+			return value;
+		}
+
 		public sealed class JniInstanceMethods {
 			readonly JniPeerMembers m;
 
@@ -95,11 +103,14 @@ namespace Java.Interop {
 			{
 			}
 
-			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
+			public void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
+			{
 				Jvm.CallVoid (63, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters);
+				GC.KeepAlive (self);
+			}
 
 			public JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
-				new (Jvm.CallObject (36, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters));
+				new (Kept (Jvm.CallObject (36, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters), self));
 
 			public void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
 				InvokeVirtualVoidMethod (encodedMember, self, parameters);
@@ -108,13 +119,13 @@ namespace Java.Interop {
 				InvokeVirtualObjectMethod (encodedMember, self, parameters);
 
 			public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
-				Jvm.CallBoolean (39, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters);
+				Kept (Jvm.CallBoolean (39, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters), self);
 
 			public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
-				Jvm.CallInt (51, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters);
+				Kept (Jvm.CallInt (51, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters), self);
 
 			public double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
-				Jvm.CallDouble (60, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters);
+				Kept (Jvm.CallDouble (60, self.PeerReference.Handle, m.Id (encodedMember, 33), parameters), self);
 		}
 
 		public sealed class JniStaticMethods {
@@ -143,17 +154,29 @@ namespace Java.Interop {
 				m = members;
 			}
 
-			public int GetInt32Value (string encodedMember, IJavaPeerable self) => Jvm.GetIntField (self.PeerReference.Handle, m.Id (encodedMember, 94));
+			public int GetInt32Value (string encodedMember, IJavaPeerable self) => Kept (Jvm.GetIntField (self.PeerReference.Handle, m.Id (encodedMember, 94)), self);
 
-			public double GetDoubleValue (string encodedMember, IJavaPeerable self) => Jvm.GetDoubleField (self.PeerReference.Handle, m.Id (encodedMember, 94));
+			public double GetDoubleValue (string encodedMember, IJavaPeerable self) => Kept (Jvm.GetDoubleField (self.PeerReference.Handle, m.Id (encodedMember, 94)), self);
 
-			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => new (Jvm.GetObjectField (95, self.PeerReference.Handle, m.Id (encodedMember, 94)));
+			public JniObjectReference GetObjectValue (string encodedMember, IJavaPeerable self) => new (Kept (Jvm.GetObjectField (95, self.PeerReference.Handle, m.Id (encodedMember, 94)), self));
 
-			public void SetValue (string encodedMember, IJavaPeerable self, int value) => Jvm.SetIntField (self.PeerReference.Handle, m.Id (encodedMember, 94), value);
+			public void SetValue (string encodedMember, IJavaPeerable self, int value)
+			{
+				Jvm.SetIntField (self.PeerReference.Handle, m.Id (encodedMember, 94), value);
+				GC.KeepAlive (self);
+			}
 
-			public void SetValue (string encodedMember, IJavaPeerable self, double value) => Jvm.SetDoubleField (self.PeerReference.Handle, m.Id (encodedMember, 94), value);
+			public void SetValue (string encodedMember, IJavaPeerable self, double value)
+			{
+				Jvm.SetDoubleField (self.PeerReference.Handle, m.Id (encodedMember, 94), value);
+				GC.KeepAlive (self);
+			}
 
-			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => Jvm.SetObjectField (self.PeerReference.Handle, m.Id (encodedMember, 94), value.Handle);
+			public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value)
+			{
+				Jvm.SetObjectField (self.PeerReference.Handle, m.Id (encodedMember, 94), value.Handle);
+				GC.KeepAlive (self);
+			}
 		}
 
 		public sealed class JniStaticFields {

@@ -13,6 +13,7 @@ namespace Java.Lang {
 		static readonly Dictionary<int, List<WeakReference<Object>>> peers = new ();
 
 		IntPtr handle;
+		int key;
 
 		public Object () : this (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
@@ -46,7 +47,7 @@ namespace Java.Lang {
 			handle = Jvm.Reference (21, value);
 			if (transfer == JniHandleOwnership.TransferLocalRef)
 				Jvm.DeleteLocalRef (value);
-			var key = IdentityHash (handle);
+			key = IdentityHash (handle);
 			lock (peers) {
 				if (!peers.TryGetValue (key, out var list))
 					peers [key] = list = new ();
@@ -60,14 +61,18 @@ namespace Java.Lang {
 			GC.SuppressFinalize (this);
 		}
 
+		// The peer also leaves the table, with any other entries of its key whose peers are gone.
 		void Release ()
 		{
 			if (handle != IntPtr.Zero)
 				Jvm.DeleteGlobalRef (handle);
 			handle = IntPtr.Zero;
+			lock (peers)
+				if (peers.TryGetValue (key, out var list) && list.RemoveAll (w => !w.TryGetTarget (out var peer) || peer == this) > 0 && list.Count == 0)
+					peers.Remove (key);
 		}
 
-		public override string? ToString () => handle == IntPtr.Zero ? base.ToString () : JavaToString (handle, JniHandleOwnership.DoNotTransfer);
+		public override string? ToString () => handle == IntPtr.Zero ? base.ToString () : JniPeerMembers.Kept (JavaToString (handle, JniHandleOwnership.DoNotTransfer), this);
 
 		internal static unsafe string JavaToString (IntPtr value, JniHandleOwnership transfer)
 		{

@@ -10,7 +10,7 @@ public class Instances implements Serializable, Iterable<Instance> {
 	private final String relation;
 	private int[][] ids;
 	private double[][] mat;
-	private Instance[] rows;
+	private Instance[] rows = new Instance[0];
 	private double miss;
 
 	public Instances(String relation) {
