@@ -68,6 +68,19 @@ public class DataTests {
 	}
 
 	[Fact]
+	public void ThreadsThatGetTheSameRowsAtOnceGetTheSamePeers ()
+	{
+		var data = Create (null, Enumerable.Range (0, 200).Select (i => new [] { (double) i }).ToArray ());
+		var barrier = new Barrier (4);
+		var rows = Enumerable.Range (0, 4).Select (_ => Task.Factory.StartNew (() => Enumerable.Range (0, 200).Select (i => {
+			barrier.SignalAndWait ();
+			return data.Get (i);
+		}).ToArray (), TaskCreationOptions.LongRunning)).ToArray ();
+		for (int i = 0; i < 200; i++)
+			Assert.All (rows, r => Assert.Same (rows [0].Result [i], r.Result [i]));
+	}
+
+	[Fact]
 	public void AMissingAttributeGivesTheMissValueAndARowPastTheEndTheJavaError ()
 	{
 		var data = Sparse ();

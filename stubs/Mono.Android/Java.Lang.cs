@@ -89,7 +89,8 @@ namespace Java.Lang {
 			GetObject<T> (handle, transfer);
 
 		// The live peer of that Java object that is a target; else a new peer of the managed class registered
-		// for its Java class or nearest superclass that is a target; else, for an interface, its invoker.
+		// for its Java class or nearest superclass that is a target; else, for an interface, its invoker. The new
+		// peer joins the table under the same lock, so threads that ask at once get one peer.
 		internal static IJavaObject? GetObject (IntPtr handle, JniHandleOwnership transfer, Type target)
 		{
 			if (handle == IntPtr.Zero)
@@ -105,9 +106,9 @@ namespace Java.Lang {
 							return peer;
 						}
 				}
+				var managed = PeerType (handle, target);
+				return (IJavaObject) Activator.CreateInstance (managed, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null)!;
 			}
-			var managed = PeerType (handle, target);
-			return (IJavaObject) Activator.CreateInstance (managed, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null)!;
 		}
 
 		static unsafe Type PeerType (IntPtr handle, Type target)
