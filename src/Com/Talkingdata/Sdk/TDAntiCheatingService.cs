@@ -88,7 +88,7 @@ namespace Com.Talkingdata.Sdk
 			global::Android.OS.IBinder? __result = default;
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : p0.Handle);
 				// This is a virtual call, so an override in a Java subclass runs.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod ("onBind.(Landroid/content/Intent;)Landroid/os/IBinder;", this, __args);
 				// TransferLocalRef hands the returned local reference to the wrapper, which then

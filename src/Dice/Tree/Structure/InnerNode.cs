@@ -16,7 +16,7 @@ namespace Dice.Tree.Structure {
 		public static class InterfaceConsts {
 			// Metadata.xml XPath field reference: path="/api/package[@name='dice.tree.structure']/interface[@name='Node']/field[@name='frac']"
 			[Register ("frac")]
-			public const double Frac = (double) 0.75;
+			public const double Frac = 0.75;
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='dice.tree.structure']/class[@name='InnerNode']/field[@name='attr']"
@@ -125,12 +125,12 @@ namespace Dice.Tree.Structure {
 
 			// A subclass may already have created the Java peer, and in that case creating a
 			// second one must be skipped.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// Passing the runtime type lets a managed subclass get its own Java peer class and not
 			// a plain InnerNode.
-			var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 		}

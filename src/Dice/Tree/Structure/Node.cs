@@ -8,7 +8,7 @@ namespace Dice.Tree.Structure {
 	public abstract class Node : global::Java.Lang.Object {
 		// Metadata.xml XPath field reference: path="/api/package[@name='dice.tree.structure']/interface[@name='Node']/field[@name='frac']"
 		[Register ("frac")]
-		public const double Frac = (double) 0.75;
+		public const double Frac = 0.75;
 
 		/// <summary>
 		/// The internal constructor stops code outside the assembly from subclassing this holder of
