@@ -76,8 +76,7 @@ namespace Com.Talkingdata.Sdk
 			global::Com.Talkingdata.Sdk.TDAntiCheatingService __this = global::Java.Lang.Object.GetObject<global::Com.Talkingdata.Sdk.TDAntiCheatingService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			global::Android.Content.Intent? p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Intent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// ToLocalJniHandle turns a null binder into a zero handle for Java.
-			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.OnBind (p0));
-			return __ret;
+			return JNIEnv.ToLocalJniHandle (__this.OnBind (p0));
 		}
 #pragma warning restore 0169
 

@@ -26,10 +26,9 @@ namespace Dice.Tree.Structure {
 			// managed side.
 			get {
 				const string __id = "attr.I";
-			// "attr.I" must match the Java field name and JNI type code, or the field lookup fails
-			// at run time.
-			var __v = _members.InstanceFields.GetInt32Value (__id, this);
-			return __v;
+				// "attr.I" must match the Java field name and JNI type code, or the field lookup fails
+				// at run time.
+				return _members.InstanceFields.GetInt32Value (__id, this);
 			}
 			set {
 				const string __id = "attr.I";
@@ -44,24 +43,24 @@ namespace Dice.Tree.Structure {
 			// returned list may not reach the Java field.
 			get {
 				const string __id = "children.[Ldice/tree/structure/Node;";
-			var __v = _members.InstanceFields.GetObjectValue (__id, this);
-			// TransferLocalRef hands the local reference to the wrapper, so it must not be deleted
-			// here as well.
-			return global::Android.Runtime.JavaArray<global::Dice.Tree.Structure.INode>.FromJniHandle (__v.Handle, JniHandleOwnership.TransferLocalRef);
+				var __v = _members.InstanceFields.GetObjectValue (__id, this);
+				// TransferLocalRef hands the local reference to the wrapper, so it must not be deleted
+				// here as well.
+				return global::Android.Runtime.JavaArray<global::Dice.Tree.Structure.INode>.FromJniHandle (__v.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				const string __id = "children.[Ldice/tree/structure/Node;";
 				// The whole managed list is copied into a new Java array; the Java field then
 				// points at that copy, not at the caller's list.
-				IntPtr native_value = global::Android.Runtime.JavaArray<global::Dice.Tree.Structure.INode>.ToLocalJniHandle (value);;
-					try {
+				IntPtr native_value = global::Android.Runtime.JavaArray<global::Dice.Tree.Structure.INode>.ToLocalJniHandle (value);
+				try {
 					_members.InstanceFields.SetValue (__id, this, new JniObjectReference (native_value));
-					} finally {
+				} finally {
 					// The field keeps its own reference to the array, so the temporary local
 					// reference can be freed even if SetValue throws.
 					JNIEnv.DeleteLocalRef (native_value);
-					}
 				}
+			}
 		}
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='dice.tree.structure']/class[@name='InnerNode']/field[@name='split']"
@@ -70,8 +69,7 @@ namespace Dice.Tree.Structure {
 			// Read through JNI each time, the same way as Attr.
 			get {
 				const string __id = "split.D";
-			var __v = _members.InstanceFields.GetDoubleValue (__id, this);
-			return __v;
+				return _members.InstanceFields.GetDoubleValue (__id, this);
 			}
 			set {
 				const string __id = "split.D";
