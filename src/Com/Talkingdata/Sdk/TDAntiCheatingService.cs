@@ -53,8 +53,8 @@ namespace Com.Talkingdata.Sdk
 				// GetType() is passed so that a managed subclass gets its own Java class. The
 				// handle must be set before FinishCreateInstance runs the Java constructor on this
 				// object.
-				var __id = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				SetHandle (__id.Handle, JniHandleOwnership.TransferLocalRef);
+				var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}

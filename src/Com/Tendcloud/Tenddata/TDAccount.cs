@@ -77,10 +77,10 @@ namespace Com.Tendcloud.Tenddata {
 
 				// Creation is split into start and finish so a managed subclass gets a Java
 				// instance of its own generated type, taken from GetType, not of TDAccount.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+				JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 				// The new local reference is handed to the wrapper, which converts it to its own
 				// reference; it must not be deleted here.
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
+				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 			} finally {
 			}
